@@ -269,4 +269,198 @@ namespace UnityProServer
         [DispId(0x12), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void SetSelectedRemoteIO([In] ushort usReadIO, [In] ushort usWiteIO);
     }
+
+    [ComImport, Guid("83A0CF74-8835-46F2-BCB1-F8A1E0FAE25D"), InterfaceType(ComInterfaceType.InterfaceIsDual), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface IApplication
+    {
+        [DispId(28), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void GetProfile([Out, MarshalAs(UnmanagedType.Struct)] out object vProfilName, [Out, MarshalAs(UnmanagedType.Struct)] out object vUserName);
+        [DispId(25), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void SetDisplayPosition([In] int lLeft, [In] int lTop, [In] int lRight, [In] int lBottom, [In, ComAliasName("UnityProServer.epsrShowState")] epsrShowState eShowState);
+        [DispId(26), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void GetDisplayPosition([Out, MarshalAs(UnmanagedType.Struct)] out object plLeft, [Out, MarshalAs(UnmanagedType.Struct)] out object plTop, [Out, MarshalAs(UnmanagedType.Struct)] out object plRight, [Out, MarshalAs(UnmanagedType.Struct)] out object plBottom, [Out, MarshalAs(UnmanagedType.Struct)] out object peShowState);
+        [DispId(4), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void DisplayStart([ComAliasName("UnityProServer.epsrHmiOptions")] epsrHmiOptions OptionReadWrite, [MarshalAs(UnmanagedType.BStr)] string comandLine);
+        [DispId(50), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void GetCurrentProject([In] int lWriteAccessToken, [In] int lCurrentInstance, [In, MarshalAs(UnmanagedType.BStr)] string bstrPassWord, [Out, MarshalAs(UnmanagedType.Interface)] out IProject ppProject);
+        [DispId(17), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void NewProject([MarshalAs(UnmanagedType.BStr)] string bstrProjectName, [MarshalAs(UnmanagedType.BStr)] string bstrPartNumber, [MarshalAs(UnmanagedType.BStr)] string bstrVersion);
+        [DispId(7), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void TransferAllPLCToPC();
+        [DispId(33), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void ImportProject([MarshalAs(UnmanagedType.BStr)] string sourceFilename);
+        [DispId(24), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void ProjectClose();
+        [DispId(38), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void SetSelectTarget([In, ComAliasName("UnityProServer.epsrTargetConnection")] epsrTargetConnection eTarget, [In, MarshalAs(UnmanagedType.Interface)] IProject pProject = null);
+        [DispId(39), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void SetPlcConnectionAddress([In, MarshalAs(UnmanagedType.BStr)] string NewConnectionAddress, [In, MarshalAs(UnmanagedType.Interface)] IProject pProject = null);
+        [DispId(40), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void SetPlcConnectionDriver([In, MarshalAs(UnmanagedType.BStr)] string CurrentConnectionDriver, [In, MarshalAs(UnmanagedType.Interface)] IProject pProject = null);
+        [DispId(41), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void SetSimulatorConnectionAddress([In, MarshalAs(UnmanagedType.BStr)] string NewSimulatorAddress, [In, MarshalAs(UnmanagedType.Interface)] IProject pProject = null);
+        [DispId(42), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void SetSimulatorConnectionDriver([In, MarshalAs(UnmanagedType.BStr)] string NewSimulatorDriver, [In, MarshalAs(UnmanagedType.Interface)] IProject pProject = null);
+        [DispId(14), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void TargetConnectionOpen([In, ComAliasName("UnityProServer.epsrTargetConnection")] epsrTargetConnection target, [In, MarshalAs(UnmanagedType.BStr)] string BstrNameReservation, [In, ComAliasName("UnityProServer.epsrConnectionMode")] epsrConnectionMode ConnectionMode, [In, MarshalAs(UnmanagedType.Interface)] IProject pProject);
+        [DispId(8), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void TargetConnectionClose([In, MarshalAs(UnmanagedType.Interface)] IProject pProject);
+        [DispId(19), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void TargetSendCommand([In, ComAliasName("UnityProServer.epsrPlcCommand")] epsrPlcCommand newPlcCommand, [In, MarshalAs(UnmanagedType.Interface)] IProject pProject);
+        [DispId(20), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [return: MarshalAs(UnmanagedType.Struct)]
+        object get_FileSignature([In, MarshalAs(UnmanagedType.BStr)] string bstrFileName);
+        [DispId(44), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void DisplayStartControl([MarshalAs(UnmanagedType.BStr)] string bstrServicePsswd, [MarshalAs(UnmanagedType.BStr)] string bstrHMIRWPasswrd, [ComAliasName("UnityProServer.epsrHmiOptions")] epsrHmiOptions OptionReadWrite, [MarshalAs(UnmanagedType.BStr)] string comandLine);
+        [DispId(45), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void PutProfile([In, MarshalAs(UnmanagedType.BStr)] string UserName, [In, MarshalAs(UnmanagedType.BStr)] string Password);
+        [DispId(48), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void DisplayStartForMultiWriter([In, MarshalAs(UnmanagedType.BStr)] string bstrComandLine, [In] int lDisplayPopupWarning = 1);
+        [DispId(49), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void OpenArchive([In, MarshalAs(UnmanagedType.BStr)] string bsArchiveFilename, [In, MarshalAs(UnmanagedType.BStr)] string bsSafetyPwd = "0");
+        [DispId(51), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void OpenAPX([In, MarshalAs(UnmanagedType.Struct)] object VariantApx, [In, MarshalAs(UnmanagedType.Struct)] object VariantApd);
+        [DispId(52), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void GetAPX([Out, MarshalAs(UnmanagedType.Struct)] out object VariantApx, [Out, MarshalAs(UnmanagedType.Struct)] out object VariantApd);
+        [DispId(53), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void SetProjectSettingsTemplate([In, MarshalAs(UnmanagedType.BStr)] string bsTemplateFilename);
+        [DispId(55), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void AllowSwitchOfflineOnModification([In] int lSwitchOffline = 0);
+    }
+
+    /// <summary>
+    /// The coclass interface: `new Application()` creates an ApplicationClass through CoClass.
+    /// </summary>
+    [ComImport, Guid("83A0CF74-8835-46F2-BCB1-F8A1E0FAE25D"), CoClass(typeof(ApplicationClass))]
+    public interface Application : IApplication, DIApplicationEvents_Event
+    {
+    }
+
+    /// <summary>
+    /// The source interface named by ApplicationClass's ComSourceInterfaces; no event is declared.
+    /// </summary>
+    [ComImport, Guid("33C2EB68-D57A-45C8-9053-C4DA4E8AF1EB"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FDispatchable)]
+    public interface DIApplicationEvents
+    {
+    }
+
+    [ComVisible(false)]
+    public interface DIApplicationEvents_Event
+    {
+    }
+
+    [ComImport, Guid("846790C5-B7B2-4A71-99C8-DDD2CE260C9C"), InterfaceType(ComInterfaceType.InterfaceIsDual), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface IBus
+    {
+        [DispId(7), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        int IsMain();
+        [DispId(8), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        int IsExtended();
+        [DispId(9), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void DisplayEditor();
+        [DispId(10), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void CloseEditor();
+        [DispId(11), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void Export([In, MarshalAs(UnmanagedType.BStr)] string bstrFileName);
+    }
+
+    [ComImport, Guid("846790C5-B7B2-4A71-99C8-DDD2CE260C9C"), CoClass(typeof(BusClass))]
+    public interface Bus : IBus
+    {
+    }
+
+    /// <summary>
+    /// Name is the default member, as BusClass's DefaultMember("Name") says, so it takes DispId 0.
+    /// </summary>
+    [ComImport, Guid("62C58EAE-618B-433B-B7D0-63413B9C77D8"), InterfaceType(ComInterfaceType.InterfaceIsDual), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface IConfNode
+    {
+        [DispId(0)]
+        string Name { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        [DispId(1)]
+        int TopoNumber { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        [DispId(2)]
+        int Id { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        [DispId(3)]
+        string TopoAddress { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        [DispId(4)]
+        string Version { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        [DispId(5)]
+        string PartNumber { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        [DispId(7), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        int IsMain();
+        [DispId(8), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        int IsExtended();
+        [DispId(9), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void DisplayEditor();
+        [DispId(10), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void CloseEditor();
+        [DispId(11), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void Export([In, MarshalAs(UnmanagedType.BStr)] string bstrFileName);
+        [DispId(6), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        IConfNodes ChildrenList();
+    }
+
+    [ComImport, Guid("AC5D9B38-5D34-4B71-AA75-C2D8936F4FEA"), InterfaceType(ComInterfaceType.InterfaceIsDual), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface IBuses : IEnumerable
+    {
+        [DispId(2), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        Bus Item([In] int lTopoNumber, [In] int lExtendedNumber, [In] int Id, [In, MarshalAs(UnmanagedType.Struct)] object IndexNameKey);
+        [DispId(3), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void ImportChild([In, MarshalAs(UnmanagedType.BStr)] string bsFileName);
+        [DispId(6), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        Bus AddChild([In] int lTopoNumber, [In] int lExtendedNumber, [In, MarshalAs(UnmanagedType.BStr)] string bsPartNumber, [In, MarshalAs(UnmanagedType.BStr)] string bsVersion);
+        [DispId(7), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void DeleteChild([In] int lTopoNumber, [In] int lExtendedNumber);
+        [DispId(8), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void MoveChild([In] int lDestTopoNumber, [In] int lDestExtendedNumber, [In] int lFromBUSTopoNumber, [In] int lFromBUSIsAuxRack, [In] int lFromDROPTopoNumber, [In] int lFromDROPIsAuxRack, [In] int lFromRACKTopoNumber, [In] int lFromRACKIsAuxRack, [In] int lFromMODULETopoNumber, [In] int lFromMODULEIsAuxRack, [In] int lFromCHANNELTopoNumber, [In] int lFromCHANNELIsAuxRack);
+        [DispId(9), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        Bus ReplaceChild([In] int lTopoNumber, [In] int lExtendedNumber, [In, MarshalAs(UnmanagedType.BStr)] string bsActualPartNumber, [In, MarshalAs(UnmanagedType.BStr)] string bsActualVersion, [In, MarshalAs(UnmanagedType.BStr)] string bsNewPartNumber, [In, MarshalAs(UnmanagedType.BStr)] string bsNewVersion);
+        [DispId(-4), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
+        IEnumerator GetEnumerator();
+    }
+
+    [ComImport, Guid("AC5D9B38-5D34-4B71-AA75-C2D8936F4FEA"), CoClass(typeof(BusesClass))]
+    public interface Buses : IBuses
+    {
+    }
+
+    /// <summary>
+    /// The indexer is named apart from Item, which is a method of this interface.
+    /// </summary>
+    [ComImport, Guid("9FAEC3BC-1B33-4C36-BFDF-21096694C987"), InterfaceType(ComInterfaceType.InterfaceIsDual), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface IConfNodes : IEnumerable
+    {
+        [DispId(1)]
+        int Count { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        [DispId(2), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        IConfNode Item([In] int lTopoNumber, [In] int lExtendedNumber, [In] int Id, [In, MarshalAs(UnmanagedType.Struct)] object IndexNameKey);
+        [DispId(3), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void ImportChild([In, MarshalAs(UnmanagedType.BStr)] string bsFileName);
+        [DispId(4), IndexerName("Items")]
+        object this[[In, MarshalAs(UnmanagedType.Struct)] object SignatureBegin, [In, MarshalAs(UnmanagedType.Struct)] object SignatureEnd] { [return: MarshalAs(UnmanagedType.Struct)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        [DispId(5)]
+        IConfNode LocalChild { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        [DispId(6), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        IConfNode AddChild([In] int lTopoNumber, [In] int lExtendedNumber, [In, MarshalAs(UnmanagedType.BStr)] string bsPartNumber, [In, MarshalAs(UnmanagedType.BStr)] string bsVersion);
+        [DispId(7), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void DeleteChild([In] int lTopoNumber, [In] int lExtendedNumber);
+        [DispId(8), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void MoveChild([In] int lDestTopoNumber, [In] int lDestExtendedNumber, [In] int lFromBUSTopoNumber, [In] int lFromBUSIsAuxRack, [In] int lFromDROPTopoNumber, [In] int lFromDROPIsAuxRack, [In] int lFromRACKTopoNumber, [In] int lFromRACKIsAuxRack, [In] int lFromMODULETopoNumber, [In] int lFromMODULEIsAuxRack, [In] int lFromCHANNELTopoNumber, [In] int lFromCHANNELIsAuxRack);
+        [DispId(9), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        IConfNode ReplaceChild([In] int lTopoNumber, [In] int lExtendedNumber, [In, MarshalAs(UnmanagedType.BStr)] string bsActualPartNumber, [In, MarshalAs(UnmanagedType.BStr)] string bsActualVersion, [In, MarshalAs(UnmanagedType.BStr)] string bsNewPartNumber, [In, MarshalAs(UnmanagedType.BStr)] string bsNewVersion);
+        [DispId(-4), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
+        IEnumerator GetEnumerator();
+    }
+
+    /// <summary>
+    /// IRack's coclass interface. No RackClass exists, so it names no CoClass.
+    /// </summary>
+    [ComImport, Guid("952F5893-8F98-49E2-BFBD-A5F787D2BF7D")]
+    public interface Rack : IRack
+    {
+    }
 }
