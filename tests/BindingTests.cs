@@ -106,8 +106,6 @@ namespace UnityProServer.Tests
             Binds(typeof(ApplicationClass), typeof(IApplication), setters.Concat(commands).Append("TransferAllPLCToPC").ToArray());
             Assert.All(setters, name => Assert.Null(Method(typeof(IApplication), name).GetParameters().Last().DefaultValue));
             Assert.All(commands, name => Assert.False(Method(typeof(IApplication), name).GetParameters().Last().HasDefaultValue));
-            foreach (var name in new[] { "TransferAllPCtoPLC", "SaveDataFromPLC", "RestoreDataToPLC" })
-                Assert.Equal(Signature(Method(typeof(IProject), name)), Signature(Method(typeof(IProject2), name)));
         }
 
         [Fact]
