@@ -132,12 +132,12 @@ namespace UnityProServer.StandIn
 
         public void TargetConnectionOpen(epsrTargetConnection target, string BstrNameReservation, epsrConnectionMode ConnectionMode, IProject pProject)
         {
-            // Opening selects the target, then connects to the selected target at its address.
-            SetSelectTarget(target, pProject);
+            // Opening selects the target and connects to it at its address.
             var connecting = Project(pProject);
-            int selected = (int)connecting.Target;
+            connecting.Target = target;
+            int selected = (int)target;
             if (connecting.Address[selected] == null)
-                throw Refuse($"no address is set for {connecting.Target}");
+                throw Refuse($"no address is set for {target}");
             string key = $"{connecting.Driver[selected]}:{connecting.Address[selected]}";
             if (!Plcs.TryGetValue(key, out var plc))
                 Plcs[key] = plc = new Dictionary<string, string>();
@@ -151,12 +151,13 @@ namespace UnityProServer.StandIn
 
         public void TransferAllPLCToPC()
         {
-            var plc = Current.Online(false);
+            var current = Current;
+            var plc = current.Online(false);
             if (!plc.ContainsKey("Name"))
                 throw Refuse("the PLC holds no project");
             foreach (var (key, value) in plc)
-                Current.Values[key] = value;
-            Current.Modified = 1;
+                current.Values[key] = value;
+            current.Modified = 1;
         }
     }
 }
