@@ -12,7 +12,7 @@ namespace UnityProServer
     /// </summary>
     [ComSourceInterfaces("UnityProServer.DIApplicationEvents\0\0")]
     [ClassInterface(ClassInterfaceType.None)]
-    [TypeLibType((System.Int16)(TypeLibTypeFlags.FAppObject | TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FPreDeclId))]
+    [TypeLibType(TypeLibTypeFlags.FAppObject | TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FPreDeclId)]
     [Guid("F9876C44-FF2C-11D3-A1D0-000629A2F326")]
     [ComImport()]
     public class ApplicationClass : IApplication, Application, DIApplicationEvents_Event
@@ -107,7 +107,7 @@ namespace UnityProServer
     /// Name.
     /// </summary>
     [Guid("1D9E571F-B176-42BE-893B-CE976A2D7113")]
-    [TypeLibType((System.Int16)(TypeLibTypeFlags.FCanCreate))]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [DefaultMember("Name")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport()]
@@ -152,7 +152,7 @@ namespace UnityProServer
     /// typed Bus here, while the IConfNodes versions return the general IConfNode.
     /// </summary>
     [Guid("C42440B9-AA5F-4D32-B28F-2DF889B1371F")]
-    [TypeLibType((System.Int16)(TypeLibTypeFlags.FCanCreate))]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport()]
     public class BusesClass : IBuses, Buses, IConfNodes, IEnumerable
