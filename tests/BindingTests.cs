@@ -80,7 +80,7 @@ namespace UnityProServer.Tests
         }
 
         [Fact]
-        public void J1_StartAndShowTheServer()
+        public void StartAndShowTheServer()
         {
             Binds(typeof(ApplicationClass), typeof(IApplication), "DisplayStart", "DisplayStartControl", "DisplayStartForMultiWriter",
                 "SetDisplayPosition", "GetDisplayPosition", "PutProfile", "GetProfile");
@@ -89,7 +89,7 @@ namespace UnityProServer.Tests
         }
 
         [Fact]
-        public void J2_CreateOpenImportAndCloseAProject()
+        public void CreateOpenImportAndCloseAProject()
         {
             Binds(typeof(ApplicationClass), typeof(IApplication), "NewProject", "OpenArchive", "ImportProject", "OpenAPX", "GetAPX",
                 "SetProjectSettingsTemplate", "get_FileSignature", "AllowSwitchOfflineOnModification", "GetCurrentProject", "ProjectClose");
@@ -99,7 +99,7 @@ namespace UnityProServer.Tests
         }
 
         [Fact]
-        public void J3_ConnectToAPlcOrTheSimulator()
+        public void ConnectToAPlcOrTheSimulator()
         {
             string[] setters = { "SetSelectTarget", "SetPlcConnectionAddress", "SetPlcConnectionDriver", "SetSimulatorConnectionAddress", "SetSimulatorConnectionDriver" };
             string[] commands = { "TargetConnectionOpen", "TargetSendCommand", "TargetConnectionClose" };
@@ -109,7 +109,7 @@ namespace UnityProServer.Tests
         }
 
         [Fact]
-        public void J4_VersionBuildAndSaveAProject()
+        public void VersionBuildAndSaveAProject()
         {
             // IProject2 redeclares IProject's members in the same order, with the same DispIds.
             var project = typeof(IProject).GetMethods();
@@ -125,7 +125,7 @@ namespace UnityProServer.Tests
         }
 
         [Fact]
-        public void J5_LookThingsUpInAProject()
+        public void LookThingsUpInAProject()
         {
             var get = Method(typeof(IProject), "get_PrivateInfo");
             var set = Method(typeof(IProject), "set_PrivateInfo");
@@ -138,7 +138,7 @@ namespace UnityProServer.Tests
         }
 
         [Fact]
-        public void J6_EditTheBusConfiguration()
+        public void EditTheBusConfiguration()
         {
             Binds(typeof(BusesClass), typeof(IBuses), "Item", "AddChild", "DeleteChild", "MoveChild", "ReplaceChild", "ImportChild", "GetEnumerator");
             Binds(typeof(BusesClass), typeof(IConfNodes), "Item", "AddChild", "DeleteChild", "MoveChild", "ReplaceChild", "ImportChild",
@@ -150,7 +150,7 @@ namespace UnityProServer.Tests
         }
 
         [Fact]
-        public void J7_ReadAndExportOneBus()
+        public void ReadAndExportOneBus()
         {
             Binds(typeof(BusClass), typeof(IBus), "IsMain", "IsExtended", "DisplayEditor", "CloseEditor", "Export");
             Binds(typeof(BusClass), typeof(IConfNode), "get_Name", "get_TopoNumber", "get_Id", "get_TopoAddress", "get_Version", "get_PartNumber",
@@ -161,7 +161,7 @@ namespace UnityProServer.Tests
         }
 
         [Fact]
-        public void J8_EditTheRacks()
+        public void EditTheRacks()
         {
             foreach (var name in new[] { "Item", "AddChild", "ReplaceChild" })
                 Assert.Equal(typeof(Rack), Method(typeof(IRacks), name).ReturnType);
@@ -172,7 +172,7 @@ namespace UnityProServer.Tests
         }
 
         [Fact]
-        public void J9_WorkOnAProgramSection()
+        public void WorkOnAProgramSection()
         {
             var export = Method(typeof(ISection), "Export").GetParameters();
             Assert.Equal(0, export[1].DefaultValue);
